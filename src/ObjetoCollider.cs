@@ -1,0 +1,37 @@
+using UnityEngine;
+//este codigo es para asignarle a solo un colider lo que se armo en el
+
+public class ObjetoCollider : MonoBehaviour {
+	/// <summary>
+	/// der and izq must be assigned in the Inspector.
+	/// </summary>
+	public GameObject der;
+	public GameObject izq;
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	void Update()
+	{
+	}
+	void OnCollisionEnter2D (Collision2D collision)
+	{
+	     if(collision.gameObject.tag=="Player")
+	              {
+		             der.SetActive(true);
+		             izq.SetActive(true);
+
+		}
+		               
+	}
+	/// <summary>
+	/// This hides both objects whenever any collider leaves, while entering shows them only for the
+	/// Player tag.
+	/// </summary>
+	void OnCollisionExit2D (Collision2D collision)
+	{
+		der.SetActive(false);
+		izq.SetActive(false);
+	}
+}
