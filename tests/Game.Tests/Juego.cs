@@ -25,8 +25,30 @@ public class Juego
 		return salida.ToString();
 	}
 
+	// A level's scene: cameras, prompts, the held-item icon, the player with its script, and items.
+	public static Juego Nivel(string jugador, string script, params string[] objetos)
+	{
+		var juego = new Juego("object \"Main Camera\" tag=MainCamera Camera AudioSource", "object Camera1", "object Agarrar",
+			"object Usar", "object ObjetoActual SpriteRenderer", "object " + jugador + " Rigidbody2D Animator AudioSource " + script);
+		foreach (string objeto in objetos)
+			juego.Jugar("object \"" + objeto + "\" SpriteRenderer");
+		juego.Jugar("frame");
+		return juego;
+	}
+
+	// Touches the object, picks it up with Z and steps away from it.
+	public string Agarrar(string jugador, string objeto)
+	{
+		return Jugar("touch " + jugador + " " + objeto, "frame Z", "leave " + jugador + " " + objeto);
+	}
+
 	public static Vector3 Posicion(string nombre)
 	{
 		return GameObject.Find(nombre).transform.position;
+	}
+
+	public static void Poner(string nombre, float x, float y)
+	{
+		GameObject.Find(nombre).transform.position = new Vector3(x, y, 0);
 	}
 }
