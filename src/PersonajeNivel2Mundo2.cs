@@ -77,7 +77,7 @@ public class PersonajeNivel2Mundo2 : Personajes {
 			}
 		}
 		// Each merge hides the touched piece and adds one to cantmapas. On the fourth merge the
-		// held piece is hidden as well, and the scroll appears where it was.
+		// held piece is hidden as well, and the scroll appears where the player stands.
 		if(Agarrado.name.Contains("PedasoMapa") && encontacto.name.Contains("PedasoMapa"))
 		{
 			if(siagarro && siencontro)
@@ -89,7 +89,7 @@ public class PersonajeNivel2Mundo2 : Personajes {
 				// appear only once per scene load.
 				if(cantmapas == 4)
 				{
-					Vector3 vecaux = new Vector3(Agarrado.transform.position.x,Agarrado.transform.position.y,0);
+					Vector3 vecaux = new Vector3(transform.position.x,transform.position.y,0);
 					Agarrado.transform.position = new Vector3(-5000,-5000,-5000);
 					siagarro = false;
 					GameObject.Find ("Scroll").transform.position = vecaux;
