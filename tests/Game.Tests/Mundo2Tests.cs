@@ -44,19 +44,6 @@ public class Mundo2Tests
 	}
 
 	[Fact]
-	public void FourMapMergesPlaceTheScrollWhereThePlayerStands()
-	{
-		var juego = Nivel2Mundo2("PedasoMapa1", "PedasoMapa2", "PedasoMapa3", "PedasoMapa4", "PedasoMapa5", "Scroll");
-		Poner("Scroll", 100, 100);
-		juego.Agarrar("Jugador", "PedasoMapa1");
-		juego.Jugar("frame RightArrow 3");
-		for (int pieza = 2; pieza <= 5; pieza++)
-			juego.Jugar("touch Jugador PedasoMapa" + pieza, "frame X");
-		Assert.Equal(new Vector3(Posicion("Jugador").x, 0, 0), Posicion("Scroll"));
-		Assert.NotEqual(0, Posicion("Scroll").x);
-	}
-
-	[Fact]
 	public void NewSpriteFiveTeleportsThePlayerAndTheMainCamera()
 	{
 		var juego = Nivel2Mundo2("New Sprite5");

@@ -37,10 +37,12 @@ public class PersonajeNivel2Tests
 		Assert.Equal(new Vector3(5, 2, 0), Posicion("PedasoMapa1"));
 	}
 
-	[Fact]
-	public void FourMapMergesPlaceTheScrollAtThePlayer()
+	[Theory]
+	[InlineData("PersonajeNivel2")]
+	[InlineData("PersonajeNivel2Mundo2")]
+	public void FourMapMergesPlaceTheScrollAtThePlayer(string script)
 	{
-		var juego = Nivel2("PedasoMapa1", "PedasoMapa2", "PedasoMapa3", "PedasoMapa4", "PedasoMapa5", "Scroll");
+		var juego = Nivel("Jugador", script, "PedasoMapa1", "PedasoMapa2", "PedasoMapa3", "PedasoMapa4", "PedasoMapa5", "Scroll");
 		Poner("Scroll", 100, 100);
 		juego.Agarrar("Jugador", "PedasoMapa1");
 		juego.Jugar("frame RightArrow 3");
@@ -83,14 +85,5 @@ public class PersonajeNivel2Tests
 		string salida = juego.Jugar("touch Jugador SALIDA");
 		Assert.Contains("load Nivel 3", salida);
 		Assert.DoesNotContain("perdio_juego", salida);
-	}
-
-	[Fact]
-	public void TheCountdownFromTwoHundredEndsInDefeat()
-	{
-		var juego = Nivel2();
-		Assert.Contains("Te quedan : 200 Segundos", juego.Jugar("frame"));
-		Assert.DoesNotContain("load", juego.Jugar("wait 199", "frame"));
-		Assert.Contains("load perdio_juego", juego.Jugar("wait 1", "frame"));
 	}
 }

@@ -35,13 +35,4 @@ public class PersonajeNivel4Tests
 		Assert.Equal(new Vector3(40, 0, -10), Posicion("Camera1"));
 		Assert.Contains("load gano_juego_final", juego.Jugar("touch Personaje PORTAL4"));
 	}
-
-	[Fact]
-	public void TheCountdownFromOneHundredEndsInDefeat()
-	{
-		var juego = Nivel4();
-		Assert.Contains("Te quedan : 100 Segundos", juego.Jugar("frame"));
-		Assert.DoesNotContain("load", juego.Jugar("wait 99", "frame"));
-		Assert.Contains("load perdio_juego", juego.Jugar("wait 1", "frame"));
-	}
 }

@@ -44,12 +44,15 @@ public class PersonajeTests
 		Assert.Contains("load gano_juego", juego.Jugar("touch Personaje PORTAL4"));
 	}
 
-	[Fact]
-	public void TheCountdownFromOneHundredEndsInDefeat()
+	[Theory]
+	[InlineData("Personaje", "Personaje", 100)]
+	[InlineData("Jugador", "PersonajeNivel2", 200)]
+	[InlineData("Personaje", "PersonajeNivel4", 100)]
+	public void TheCountdownEndsInDefeat(string jugador, string script, int segundos)
 	{
-		var juego = Nivel("Personaje", "Personaje");
-		Assert.Contains("Te quedan : 100 Segundos", juego.Jugar("frame"));
-		Assert.DoesNotContain("load", juego.Jugar("wait 99", "frame"));
+		var juego = Nivel(jugador, script);
+		Assert.Contains("Te quedan : " + segundos + " Segundos", juego.Jugar("frame"));
+		Assert.DoesNotContain("load", juego.Jugar("wait " + (segundos - 1), "frame"));
 		Assert.Contains("load perdio_juego", juego.Jugar("wait 1", "frame"));
 	}
 }
