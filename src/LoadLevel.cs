@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class LoadLEvel : MonoBehaviour {
+public class LoadLevel : MonoBehaviour {
 	private GameObject Buton_play; //boton del incio del personaje
 	private GameObject Buton_exit;//boton de salida de la escena
 	// Use this for initialization

@@ -16,7 +16,7 @@ public class MenuTests
 	[Fact]
 	public void LoadLevelDestroysTheExitButtonAndKeepsPlay()
 	{
-		new Juego("object Button_Play", "object Button_Exit", "object Escena LoadLEvel", "frame");
+		new Juego("object Button_Play", "object Button_Exit", "object Escena LoadLevel", "frame");
 		Assert.NotNull(GameObject.Find("Button_Play"));
 		Assert.Null(GameObject.Find("Button_Exit"));
 	}
