@@ -26,11 +26,11 @@ public class ObjetoCollider : MonoBehaviour {
 		               
 	}
 	/// <summary>
-	/// This hides both objects whenever any collider leaves, while entering shows them only for the
-	/// Player tag.
+	/// Entering shows both objects and leaving hides them, only for the Player tag.
 	/// </summary>
 	void OnCollisionExit2D (Collision2D collision)
 	{
+		if(collision.gameObject.tag!="Player") return;
 		der.SetActive(false);
 		izq.SetActive(false);
 	}

@@ -179,8 +179,8 @@ public class PersonajeNivel3 : MonoBehaviour {
 	}
 	
 	private void OnCollisionExit2D(Collision2D colision) {
-		// Leaving any collision clears the contact and hides the windows, even while other
-		// contacts may still exist.
+		// Leaving the target's collision clears the contact and hides the windows.
+		if(colision.gameObject != encontacto) return;
 		siencontro = false;
 		quitarposicionesventana();
 	}

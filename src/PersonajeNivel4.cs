@@ -298,21 +298,22 @@ public class PersonajeNivel4: MonoBehaviour {
 
 				// While nothing is held, touching anything except walls, portals and the gate
 				// shows both prompts and marks it as the pickup target.
-				if (colision.gameObject.name != "PARED" && !siagarro && !colision.gameObject.name.Contains("Portal") && !colision.gameObject.name.Contains("Rejas")) {
+				if (colision.gameObject.name != "PARED" && !siagarro && !colision.gameObject.name.Contains("PORTAL") && !colision.gameObject.name.Contains("Rejas")) {
 						siencontro = true;
 						encontacto = colision.gameObject;		
 						darposicionarventana (colision.gameObject.transform.position.x, colision.gameObject.transform.position.y, "Agarrar", 1, 1);
 						darposicionarventana (colision.gameObject.transform.position.x, colision.gameObject.transform.position.y, "Usar", -1, 1);
-				} else if (siagarro && colision.gameObject.name != "PARED" && !colision.gameObject.name.Contains("Portal")) {
+				} else if (siagarro && colision.gameObject.name != "PARED" && !colision.gameObject.name.Contains("PORTAL")) {
 						encontacto = colision.gameObject;
 						siencontro = true;
 						darposicionarventana (colision.gameObject.transform.position.x, colision.gameObject.transform.position.y, "Usar", 1, 1);
 				}
 		}
 		/// <summary>
-		/// Leaving any contact clears the target and hides all prompts.
+		/// Leaving the target clears it and hides all prompts.
 		/// </summary>
 		void OnCollisionExit2D(Collision2D colision){
+				if(colision.gameObject != encontacto) return;
 				siencontro = false;
 				quitarposicionesventana();
 		}

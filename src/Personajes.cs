@@ -133,9 +133,10 @@ using UnityEngine;
 
 		}
 	/// <summary>
-	/// Losing contact clears the target and the prompts.
+	/// Losing contact with the target clears it and the prompts.
 	/// </summary>
 	void OnCollisionExit2D(Collision2D colision){
+				if(colision.gameObject != encontacto) return;
 				siencontro=false;
 				quitarposicionesventana();
 		}

@@ -112,9 +112,10 @@ public class PersonajesMundo2: MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Ending any contact clears the target and all prompts.
+	/// Ending contact with the target clears it and all prompts.
 	/// </summary>
 	void OnCollisionExit2D(Collision2D colision){
+		if(colision.gameObject != encontacto) return;
 		siencontro=false;
 		quitarposicionesventana();
 	}
