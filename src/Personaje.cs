@@ -60,7 +60,7 @@ public class Personaje : MonoBehaviour {
 	//Rejas
 	//Llaves
 	public void usar_objeto(){//implica la llave con la reja, y los fosforos con el fuego
-		if(encontacto.name=="Rejas")//cuando se esta con la reja
+		if(encontacto && encontacto.name=="Rejas")//cuando se esta con la reja
 		{//nota:c# es case sensitive
 			if(Agarrado.name=="Fosforos" && siagarro==true && siencontro==true)
 			{//si lo que se agarro es fosforo y se encuntra con la Rejas
@@ -273,9 +273,8 @@ public class Personaje : MonoBehaviour {
 			Destroy( this );
 			
 		}
-			// Contains is case-sensitive, so it matches names with "Portal", not the "PORTAL"
-			// names above.
-			if(colision.gameObject.name!="PARED" && siagarro==false  && !(colision.gameObject.name.Contains("Portal")) && !(colision.gameObject.name.Contains("Rejas")))
+			// Portals and the gate are not targets; Contains is case-sensitive, like the names above.
+			if(colision.gameObject.name!="PARED" && siagarro==false  && !(colision.gameObject.name.Contains("PORTAL")) && !(colision.gameObject.name.Contains("Rejas")))
 				{
 					siencontro=true;//para poder recoger
 					encontacto=colision.gameObject;//guardo donde estoy
@@ -283,7 +282,7 @@ public class Personaje : MonoBehaviour {
 					darposicionarventana(colision.gameObject.transform.position.x,colision.gameObject.transform.position.y,"Usar",-1,1);
 					
 				}
-				else if(siagarro==true && colision.gameObject.name!="PARED"  && !(colision.gameObject.name.Contains("Portal")))
+				else if(siagarro==true && colision.gameObject.name!="PARED"  && !(colision.gameObject.name.Contains("PORTAL")))
 				{
 					encontacto=colision.gameObject;
 					siencontro=true;
@@ -296,8 +295,8 @@ public class Personaje : MonoBehaviour {
 	//lo que ya no hace en la pared
 	void OnCollisionExit2D( Collision2D colision )
 		{
-			// Any contact ending clears the target and prompts, even if another contact is still
-			// touching.
+			// Only the target's contact ending clears it and the prompts.
+			if(colision.gameObject != encontacto) return;
 			siencontro=false;
 			quitarposicionesventana();
 			

@@ -30,6 +30,7 @@ public class PersonajeNivel2 : Personajes {
 	/// </summary>
 	public void accionextra()
 	{
+		if(!Personajes.Agarrado || !Personajes.encontacto) return;
 		//-------------- Personaje 1
 		if (Personajes.Agarrado.name == "Mitad1" && Personajes.encontacto.name =="Mitad2" || Personajes.Agarrado.name =="Mitad2" && Personajes.encontacto.name == "Mitad1")
 		{
@@ -77,7 +78,7 @@ public class PersonajeNivel2 : Personajes {
 		}
 		
 		//------------- Personaje 3
-		if(Personajes.Agarrado.name =="Hacha" && Personajes.encontacto.name.Contains("Arbol") && siagarro && siencontro)
+		if(Personajes.Agarrado.name =="Hacha" && Personajes.encontacto.name.Contains("Arbol1") && siagarro && siencontro)
 		{
 			Vector3 out1 = Personajes.encontacto.transform.position;
 			Vector3 tiraraposicion= new Vector3(out1.x,Personajes.encontacto.transform.position.y,0);
@@ -86,7 +87,7 @@ public class PersonajeNivel2 : Personajes {
 			GameObject.Find("PedasoMapa4").transform.position = tiraraposicion;
 			
 		}
-		if(Personajes.Agarrado.name =="Hacha" && Personajes.encontacto.name.Contains("Arbol1") && siagarro && siencontro)
+		if(Personajes.Agarrado.name =="Hacha" && Personajes.encontacto.name.Contains("Arbol") && siagarro && siencontro)
 		{
 			Personajes.encontacto.transform.position = new Vector3(-5000,-5000,-5000);
 			siencontro = false;
@@ -97,9 +98,9 @@ public class PersonajeNivel2 : Personajes {
 			cantmapas ++ ;
 			Personajes.encontacto.transform.position = new Vector3(-5000,-5000,-5000);
 			siencontro = false;
-			// After the fourth combination, the held piece is hidden and the scroll appears at the
-			// player's position.
-			if(cantmapas == 4)
+			// The third combination joins all four pieces: the held piece is hidden and the scroll
+			// appears at the player's position.
+			if(cantmapas == 3)
 			{
 				Vector3 out1 = GameObject.Find("Jugador").transform.position;
 				Vector3 tiraraposicion= new Vector3(out1.x,GameObject.Find("Jugador").transform.position.y,0);

@@ -6,11 +6,12 @@ public class PersonajeNivel2Mundo2 : Personajes {
 	private int cantmapas;
 	/// <summary>
 	/// Handles the X key: it combines the held object (Agarrado) with the one in contact
-	/// (encontacto). Every branch reads both names first, so both must already be assigned. Each
+	/// (encontacto). It does nothing until both are assigned and not destroyed. Each
 	/// combination needs both siagarro and siencontro to be true.
 	/// </summary>
 	public void accionextra()
 	{
+		if(!Agarrado || !encontacto) return;
 		if(Agarrado.name == "Mitad1" && encontacto.name == "Mitad2" || Agarrado.name == "Mitad2" && encontacto.name == "Mitad1")
 		{
 			if(siagarro && siencontro)
@@ -58,7 +59,8 @@ public class PersonajeNivel2Mundo2 : Personajes {
 			}
 		}
 		// Cutting a tree leaves the axe in hand, so the same blow can be repeated on other trees.
-		if(Agarrado.name == "Hacha" && encontacto.name.Contains("Arbol"))
+		// Only Arbol1 hides the fourth map piece; cutting any other tree just removes it.
+		if(Agarrado.name == "Hacha" && encontacto.name.Contains("Arbol1"))
 		{
 			if(siagarro && siencontro)
 			{
@@ -68,7 +70,7 @@ public class PersonajeNivel2Mundo2 : Personajes {
 				GameObject.Find ("PedasoMapa4").transform.position = vecaux;
 			}
 		}
-		if(Agarrado.name == "Hacha" && encontacto.name.Contains("Arbol1"))
+		if(Agarrado.name == "Hacha" && encontacto.name.Contains("Arbol"))
 		{
 			if(siagarro && siencontro)
 			{
@@ -76,8 +78,8 @@ public class PersonajeNivel2Mundo2 : Personajes {
 				siencontro = false;
 			}
 		}
-		// Each merge hides the touched piece and adds one to cantmapas. On the fourth merge the
-		// held piece is hidden as well, and the scroll appears where the player stands.
+		// Each merge hides the touched piece and adds one to cantmapas. The third merge joins all
+		// four pieces: the held piece is hidden as well, and the scroll appears where the player stands.
 		if(Agarrado.name.Contains("PedasoMapa") && encontacto.name.Contains("PedasoMapa"))
 		{
 			if(siagarro && siencontro)
@@ -85,9 +87,9 @@ public class PersonajeNivel2Mundo2 : Personajes {
 				cantmapas++;
 				encontacto.transform.position = new Vector3(-5000,-5000,-5000);
 				siencontro = false;
-				// This check tests for exactly 4 and the count is never reset, so the scroll can
+				// This check tests for exactly 3 and the count is never reset, so the scroll can
 				// appear only once per scene load.
-				if(cantmapas == 4)
+				if(cantmapas == 3)
 				{
 					Vector3 vecaux = new Vector3(transform.position.x,transform.position.y,0);
 					Agarrado.transform.position = new Vector3(-5000,-5000,-5000);
@@ -341,7 +343,7 @@ public class PersonajeNivel2Mundo2 : Personajes {
 		siencontro = false;
 		siagarro = false;
 		animacion = GetComponent<Animator>();
-		// cantmapas starts at zero, and accionextra compares it with 4.
+		// cantmapas starts at zero, and accionextra compares it with 3.
 		cantmapas = 0;
 	}
 }

@@ -11,7 +11,17 @@ namespace UnityEngine
 		string nombre;
 		internal bool destroyed;
 
-		public virtual string name { get { return nombre; } set { nombre = value; } }
+		// As in Unity, a destroyed object's name can no longer be read.
+		public virtual string name
+		{
+			get
+			{
+				if (destroyed)
+					throw new MissingReferenceException("The object of type " + GetType().Name + " has been destroyed but you are still trying to access it.");
+				return nombre;
+			}
+			set { nombre = value; }
+		}
 
 		public static void Destroy(Object obj)
 		{
@@ -28,6 +38,11 @@ namespace UnityEngine
 		{
 			return obj != null && !obj.destroyed;
 		}
+	}
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
 	}
 
 	public class GameObject : Object

@@ -44,6 +44,20 @@ public class Mundo2Tests
 	}
 
 	[Fact]
+	public void TheAxeFindsTheFourthMapPieceOnlyInArbol1()
+	{
+		var juego = Nivel2Mundo2("Hacha", "Arbol", "Arbol1", "PedasoMapa4");
+		Poner("PedasoMapa4", 100, 100);
+		Poner("Arbol1", 3, 4);
+		juego.Agarrar("Jugador", "Hacha");
+		juego.Jugar("touch Jugador Arbol", "frame X");
+		Assert.Equal(new Vector3(-5000, -5000, -5000), Posicion("Arbol"));
+		Assert.Equal(new Vector3(100, 100, 0), Posicion("PedasoMapa4"));
+		juego.Jugar("touch Jugador Arbol1", "frame X");
+		Assert.Equal(new Vector3(3, 4, 0), Posicion("PedasoMapa4"));
+	}
+
+	[Fact]
 	public void NewSpriteFiveTeleportsThePlayerAndTheMainCamera()
 	{
 		var juego = Nivel2Mundo2("New Sprite5");

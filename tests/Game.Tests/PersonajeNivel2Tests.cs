@@ -40,16 +40,17 @@ public class PersonajeNivel2Tests
 	[Theory]
 	[InlineData("PersonajeNivel2")]
 	[InlineData("PersonajeNivel2Mundo2")]
-	public void FourMapMergesPlaceTheScrollAtThePlayer(string script)
+	public void JoiningTheFourMapPiecesPlacesTheScrollAtThePlayer(string script)
 	{
-		var juego = Nivel("Jugador", script, "PedasoMapa1", "PedasoMapa2", "PedasoMapa3", "PedasoMapa4", "PedasoMapa5", "Scroll");
+		var juego = Nivel("Jugador", script, "PedasoMapa1", "PedasoMapa2", "PedasoMapa3", "PedasoMapa4", "Scroll");
 		Poner("Scroll", 100, 100);
+		Assert.DoesNotContain("error", juego.Jugar("frame X"));
 		juego.Agarrar("Jugador", "PedasoMapa1");
 		juego.Jugar("frame RightArrow 3");
-		for (int pieza = 2; pieza <= 4; pieza++)
+		for (int pieza = 2; pieza <= 3; pieza++)
 			juego.Jugar("touch Jugador PedasoMapa" + pieza, "frame X");
 		Assert.Equal(new Vector3(100, 100, 0), Posicion("Scroll"));
-		juego.Jugar("touch Jugador PedasoMapa5", "frame X");
+		juego.Jugar("touch Jugador PedasoMapa4", "frame X");
 		Assert.Equal(new Vector3(Posicion("Jugador").x, 0, 0), Posicion("Scroll"));
 		Assert.NotEqual(0, Posicion("Scroll").x);
 	}

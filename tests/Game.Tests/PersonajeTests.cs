@@ -22,6 +22,7 @@ public class PersonajeTests
 	public void OnlyTheKeysMoveTheGateAway()
 	{
 		var juego = Nivel("Personaje", "Personaje", "Caja", "Llaves", "Rejas");
+		Assert.DoesNotContain("error", juego.Jugar("frame X"));
 		juego.Jugar("touch Personaje Rejas", "frame Z");
 		Assert.Equal(new Vector3(0, 0, 0), Posicion("Rejas"));
 		juego.Agarrar("Personaje", "Caja");
