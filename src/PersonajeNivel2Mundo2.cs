@@ -78,8 +78,8 @@ public class PersonajeNivel2Mundo2 : Personajes {
 				siencontro = false;
 			}
 		}
-		// Each merge hides the touched piece and adds one to cantmapas. The third merge joins all
-		// four pieces: the held piece is hidden as well, and the scroll appears where the player stands.
+		// Each merge hides the touched piece and adds one to cantmapas. The third merge joins all four
+		// pieces: the held piece is hidden as well, and the scroll appears where the player stands.
 		if(Agarrado.name.Contains("PedasoMapa") && encontacto.name.Contains("PedasoMapa"))
 		{
 			if(siagarro && siencontro)
