@@ -273,7 +273,7 @@ public class Personaje : MonoBehaviour {
 			Destroy( this );
 			
 		}
-			// Portals and the gate are not targets; Contains is case-sensitive, like the names above.
+			// Portals are never targets, the gate only while something is held; Contains is case-sensitive.
 			if(colision.gameObject.name!="PARED" && siagarro==false  && !(colision.gameObject.name.Contains("PORTAL")) && !(colision.gameObject.name.Contains("Rejas")))
 				{
 					siencontro=true;//para poder recoger
