@@ -50,7 +50,7 @@ public class Personaje : MonoBehaviour {
 			GameObject g=GameObject.Find(s);
 			// Parks each prompt at the origin with z -10. Clearing the list afterwards means each
 			// prompt is only moved once.
-			g.transform.position=new Vector3(0,0,System.Convert.ToSingle(-10));
+			g.transform.position=new Vector3(0,0,-10);
 
 		}
 		ventanas.Clear();

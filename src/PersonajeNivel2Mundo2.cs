@@ -24,9 +24,9 @@ public class PersonajeNivel2Mundo2 : Personajes {
 				// The axe appears at a different spot depending on which half was in contact. The
 				// held half stays hidden, because picking it up already moved it off-screen.
 				if(encontacto.name == "Mitad2")
-				  GameObject.Find("Hacha").transform.position = new Vector3(System.Convert.ToSingle(39.89),System.Convert.ToSingle(-14.07),0);
+				  GameObject.Find("Hacha").transform.position = new Vector3(39.89f,-14.07f,0);
 				else
-					GameObject.Find("Hacha").transform.position = new Vector3(System.Convert.ToSingle(-55.7),System.Convert.ToSingle(18.8),0);
+					GameObject.Find("Hacha").transform.position = new Vector3(-55.7f,18.8f,0);
 			}
 		}
 		if(Agarrado.name == "Soplete" && encontacto.name.Contains("Arbusto"))
@@ -148,156 +148,156 @@ public class PersonajeNivel2Mundo2 : Personajes {
 		switch(portal)
 		{
 		case 1:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(23.1),System.Convert.ToSingle(-0.6));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(29.76),System.Convert.ToSingle(-0.119),-10);
+			rigidbody2D.transform.position = new Vector3(23.1f,-0.6f);
+			cam.transform.position = new Vector3(29.76f,-0.119f,-10);
 			break;
 		case 2:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(23.3),System.Convert.ToSingle(13.7));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(29.4),System.Convert.ToSingle(14.8),-10);
+			rigidbody2D.transform.position = new Vector3(23.3f,13.7f);
+			cam.transform.position = new Vector3(29.4f,14.8f,-10);
 			break;
 		case 3:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(20.9),System.Convert.ToSingle(-16.8));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(29.6),System.Convert.ToSingle(-17.4),-10);
+			rigidbody2D.transform.position = new Vector3(20.9f,-16.8f);
+			cam.transform.position = new Vector3(29.6f,-17.4f,-10);
 			break;
 		case 4:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-0.2),System.Convert.ToSingle(-17.5));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.7),System.Convert.ToSingle(-17.2),-10);
+			rigidbody2D.transform.position = new Vector3(-0.2f,-17.5f);
+			cam.transform.position = new Vector3(-0.7f,-17.2f,-10);
 			break;
 		case 5:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-26.2),System.Convert.ToSingle(-17));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-32.3),System.Convert.ToSingle(-16.7),-10);
+			rigidbody2D.transform.position = new Vector3(-26.2f,-17);
+			cam.transform.position = new Vector3(-32.3f,-16.7f,-10);
 			break;
 		case 6:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-23.2),System.Convert.ToSingle(-1.4));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-23.2f,-1.4f);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 7:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-23.2),System.Convert.ToSingle(13.3));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(16.4),-10);
+			rigidbody2D.transform.position = new Vector3(-23.2f,13.3f);
+			cam.transform.position = new Vector3(-29.5f,16.4f,-10);
 			break;
 		case 8:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(7.73),System.Convert.ToSingle(2.07));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(7.73f,2.07f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 9:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(7.73),System.Convert.ToSingle(2.07));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(7.73f,2.07f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 10:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(7.37),System.Convert.ToSingle(-2.07));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(7.37f,-2.07f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 11:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-0.26),System.Convert.ToSingle(-0.23));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-0.26f,-0.23f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 12:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-8.3),System.Convert.ToSingle(-2.7));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-8.3f,-2.7f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 13:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-7.93),System.Convert.ToSingle(-0.41));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-7.93f,-0.41f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 14:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-7.46),System.Convert.ToSingle(2.67));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-0.12),System.Convert.ToSingle(-0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-7.46f,2.67f);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 15:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-27.75),System.Convert.ToSingle(0.76));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-27.75f,0.76f);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 16:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-56.5),System.Convert.ToSingle(16.8));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-63),System.Convert.ToSingle(16.2),-10);
+			rigidbody2D.transform.position = new Vector3(-56.5f,16.8f);
+			cam.transform.position = new Vector3(-63,16.2f,-10);
 			break;
 		case 17:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-30.9),System.Convert.ToSingle(-16.5));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-32.3),System.Convert.ToSingle(-16.7),-10);
+			rigidbody2D.transform.position = new Vector3(-30.9f,-16.5f);
+			cam.transform.position = new Vector3(-32.3f,-16.7f,-10);
 			break;
 		case 18:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-55.8),System.Convert.ToSingle(0));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-62),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-55.8f,0);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 19:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-29.3),System.Convert.ToSingle(15.4));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(16.4),-10);
+			rigidbody2D.transform.position = new Vector3(-29.3f,15.4f);
+			cam.transform.position = new Vector3(-29.5f,16.4f,-10);
 			break;
 		case 20:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-56.6),System.Convert.ToSingle(14.6));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-63),System.Convert.ToSingle(16.2),-10);
+			rigidbody2D.transform.position = new Vector3(-56.6f,14.6f);
+			cam.transform.position = new Vector3(-63,16.2f,-10);
 			break;
 		case 21:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-37.3),System.Convert.ToSingle(16.4));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(16.4),-10);
+			rigidbody2D.transform.position = new Vector3(-37.3f,16.4f);
+			cam.transform.position = new Vector3(-29.5f,16.4f,-10);
 			break;
 		case 22:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-37.1),System.Convert.ToSingle(2.1));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-37.1f,2.1f);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 23:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-56.9),System.Convert.ToSingle(-2));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-62),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-56.9f,-2);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 24:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-63),System.Convert.ToSingle(15.6));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-63),System.Convert.ToSingle(16.2),-10);
+			rigidbody2D.transform.position = new Vector3(-63,15.6f);
+			cam.transform.position = new Vector3(-63,16.2f,-10);
 			break;
 		case 25:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-95.1),System.Convert.ToSingle(-0.1));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-101.4),System.Convert.ToSingle(0.8),-10);
+			rigidbody2D.transform.position = new Vector3(-95.1f,-0.1f);
+			cam.transform.position = new Vector3(-101.4f,0.8f,-10);
 			break;
 		case 26:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-64.4),System.Convert.ToSingle(-17.1));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-63.8),System.Convert.ToSingle(-17.4),-10);
+			rigidbody2D.transform.position = new Vector3(-64.4f,-17.1f);
+			cam.transform.position = new Vector3(-63.8f,-17.4f,-10);
 			break;
 		case 27:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-32.3),System.Convert.ToSingle(0.1));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-32.3f,0.1f);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 28:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-56.3),System.Convert.ToSingle(-17.8));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-63.8),System.Convert.ToSingle(-17.4),-10);
+			rigidbody2D.transform.position = new Vector3(-56.3f,-17.8f);
+			cam.transform.position = new Vector3(-63.8f,-17.4f,-10);
 			break;
 		case 29:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-39.6),System.Convert.ToSingle(-17.3));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-32.3),System.Convert.ToSingle(-16.7),-10);
+			rigidbody2D.transform.position = new Vector3(-39.6f,-17.3f);
+			cam.transform.position = new Vector3(-32.3f,-16.7f,-10);
 			break;
 		case 30:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-59),System.Convert.ToSingle(-0.6));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-62),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-59,-0.6f);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 32:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-37.5),System.Convert.ToSingle(-0.4));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-29.5),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-37.5f,-0.4f);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 33:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-70.2),System.Convert.ToSingle(-0.4));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-62),System.Convert.ToSingle(0.2),-10);
+			rigidbody2D.transform.position = new Vector3(-70.2f,-0.4f);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 34:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-128.7),System.Convert.ToSingle(-1.9));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-135.8),System.Convert.ToSingle(0.9),-10);
+			rigidbody2D.transform.position = new Vector3(-128.7f,-1.9f);
+			cam.transform.position = new Vector3(-135.8f,0.9f,-10);
 			break;
 		case 35:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-109.62),System.Convert.ToSingle(-0.07));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-101.4),System.Convert.ToSingle(0.8),-10);
+			rigidbody2D.transform.position = new Vector3(-109.62f,-0.07f);
+			cam.transform.position = new Vector3(-101.4f,0.8f,-10);
 			break;
 		case 36:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-165.5),System.Convert.ToSingle(0));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-173.7),System.Convert.ToSingle(0.6),-10);
+			rigidbody2D.transform.position = new Vector3(-165.5f,0);
+			cam.transform.position = new Vector3(-173.7f,0.6f,-10);
 			break;
 		case 37:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-128.5),System.Convert.ToSingle(27.2));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-129.3),System.Convert.ToSingle(28.9),-10);
+			rigidbody2D.transform.position = new Vector3(-128.5f,27.2f);
+			cam.transform.position = new Vector3(-129.3f,28.9f,-10);
 			break;
 		case 38:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-135),System.Convert.ToSingle(2.3));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-135.8),System.Convert.ToSingle(0.9),-10);
+			rigidbody2D.transform.position = new Vector3(-135,2.3f);
+			cam.transform.position = new Vector3(-135.8f,0.9f,-10);
 			break;
 		case 39:
-			rigidbody2D.transform.position = new Vector3(System.Convert.ToSingle(-143.8),System.Convert.ToSingle(-0.4));
-			cam.transform.position = new Vector3(System.Convert.ToSingle(-135.8),System.Convert.ToSingle(0.9),-10);
+			rigidbody2D.transform.position = new Vector3(-143.8f,-0.4f);
+			cam.transform.position = new Vector3(-135.8f,0.9f,-10);
 			break;
 		}
 	}

@@ -74,7 +74,7 @@ public class PersonajeNivel3 : MonoBehaviour {
 	protected void quitarposicionesventana(){
 		foreach (string ventana in ventanas) {
 			GameObject ven = GameObject.Find (ventana);
-			ven.transform.position = new Vector3 (0, 0, System.Convert.ToSingle(-10));
+			ven.transform.position = new Vector3 (0, 0, -10);
 		}
 		ventanas.Clear ();
 	}

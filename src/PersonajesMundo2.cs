@@ -43,7 +43,7 @@ public class PersonajesMundo2: MonoBehaviour {
 	protected void quitarposicionesventana(){
 		foreach (string element in ventanas) {
 			GameObject element2 = GameObject.Find (element);
-			element2.transform.position = new Vector3 (0,0, System.Convert.ToSingle (-10));
+			element2.transform.position = new Vector3 (0,0, -10);
 		}
 		ventanas.Clear ();
 	}
