@@ -140,11 +140,9 @@ public class Personaje : MonoBehaviour {
 		}
 			inputX=Input.GetAxis("Horizontal"); // si lo que se ingreso horizontal es igual a 1 = derecha , -1 = izquierda
 			inputY=Input.GetAxis("Vertical");
-			bool cosa=false;
-			bool cosa2=false;
 			//animacion
-			cosa=Input.GetKeyDown(KeyCode.Z);
-			cosa2=Input.GetKeyDown(KeyCode.X);
+			bool agarrarobjeto=Input.GetKeyDown(KeyCode.Z);
+			bool usarobjeto=Input.GetKeyDown(KeyCode.X);
 			if (inputX != 0 || inputY != 0) {
 				animacion.SetBool("Caminando", true);
 			
@@ -169,10 +167,10 @@ public class Personaje : MonoBehaviour {
 			
 			//movimientoo
 			movimiento = new Vector2(velocidad.x * inputX, velocidad.y * inputY);
-			if(cosa==true ){
+			if(agarrarobjeto==true ){
 				alzarbotarobjeto();
 			}
-			if (cosa2==true){
+			if (usarobjeto==true){
 				usar_objeto();
 			}
 		//VOLVER AL INICIO

@@ -80,8 +80,8 @@ public class PersonajeNivel2 : Personajes {
 		//------------- Personaje 3
 		if(Personajes.Agarrado.name =="Hacha" && Personajes.encontacto.name.Contains("Arbol1") && siagarro && siencontro)
 		{
-			Vector3 out1 = Personajes.encontacto.transform.position;
-			Vector3 tiraraposicion= new Vector3(out1.x,Personajes.encontacto.transform.position.y,0);
+			Vector3 recibido = Personajes.encontacto.transform.position;
+			Vector3 tiraraposicion= new Vector3(recibido.x,Personajes.encontacto.transform.position.y,0);
 			Personajes.encontacto.transform.position = new Vector3(-5000,-5000,-5000);
 			siencontro = false;
 			GameObject.Find("PedasoMapa4").transform.position = tiraraposicion;
@@ -102,8 +102,8 @@ public class PersonajeNivel2 : Personajes {
 			// appears at the player's position.
 			if(cantmapas == 3)
 			{
-				Vector3 out1 = GameObject.Find("Jugador").transform.position;
-				Vector3 tiraraposicion= new Vector3(out1.x,GameObject.Find("Jugador").transform.position.y,0);
+				Vector3 recibido = GameObject.Find("Jugador").transform.position;
+				Vector3 tiraraposicion= new Vector3(recibido.x,GameObject.Find("Jugador").transform.position.y,0);
 				Personajes.Agarrado.transform.position = new Vector3(-5000,-5000,-5000);
 				GameObject.Find("Scroll").transform.position = tiraraposicion;
 			}
@@ -112,8 +112,8 @@ public class PersonajeNivel2 : Personajes {
 		//-------------------- Personaje 5
 		if(Personajes.Agarrado.name =="Llave" && Personajes.encontacto.name.Contains("Caja") && siagarro && siencontro)
 		{
-			Vector3 out1 = Personajes.encontacto.transform.position;
-			Vector3 tiraraposicion= new Vector3(out1.x,Personajes.encontacto.transform.position.y,0);
+			Vector3 recibido = Personajes.encontacto.transform.position;
+			Vector3 tiraraposicion= new Vector3(recibido.x,Personajes.encontacto.transform.position.y,0);
 			Personajes.encontacto.transform.position = new Vector3(-5000,-5000,-5000);
 			siencontro = false;
 			siagarro = false;
@@ -199,160 +199,160 @@ public class PersonajeNivel2 : Personajes {
 	/// </summary>
 	private void teletransportar(int portal)
 	{
-		GameObject a = GameObject.Find("Main Camera");
+		GameObject cam = GameObject.Find("Main Camera");
 		switch(portal)
 		{
 		case 1:
 			rigidbody2D.transform.position = new Vector3(23.1f,-0.6f);
-			a.transform.position = new Vector3(29.76f,-0.119f,-10);
+			cam.transform.position = new Vector3(29.76f,-0.119f,-10);
 			break;
 		case 2:
 			rigidbody2D.transform.position = new Vector3(23.3f,13.7f);
-			a.transform.position = new Vector3(29.4f,14.8f,-10);
+			cam.transform.position = new Vector3(29.4f,14.8f,-10);
 			break;
 		case 3:
 			rigidbody2D.transform.position = new Vector3(20.9f,-16.8f);
-			a.transform.position = new Vector3(29.6f,-17.4f,-10);
+			cam.transform.position = new Vector3(29.6f,-17.4f,-10);
 			break;
 		case 4:
 			rigidbody2D.transform.position = new Vector3(-0.2f,-17.5f);
-			a.transform.position = new Vector3(-0.7f,-17.2f,-10);
+			cam.transform.position = new Vector3(-0.7f,-17.2f,-10);
 			break;
 		case 5:
 			rigidbody2D.transform.position = new Vector3(-26.2f,-17);
-			a.transform.position = new Vector3(-32.3f,-16.7f,-10);
+			cam.transform.position = new Vector3(-32.3f,-16.7f,-10);
 			break;
 		case 6:
 			rigidbody2D.transform.position = new Vector3(-23.2f,-1.4f);
-			a.transform.position = new Vector3(-29.5f,0.2f,-10);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 7:
 			rigidbody2D.transform.position = new Vector3(-23.2f,13.3f);
-			a.transform.position = new Vector3(-29.5f,16.4f,-10);
+			cam.transform.position = new Vector3(-29.5f,16.4f,-10);
 			break;
 		case 8:
 			rigidbody2D.transform.position = new Vector3(7.73f,2.07f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 9:
 			rigidbody2D.transform.position = new Vector3(7.73f,2.07f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 10:
 			rigidbody2D.transform.position = new Vector3(7.37f,-2.07f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 11:
 			rigidbody2D.transform.position = new Vector3(-0.26f,-0.23f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 12:
 			rigidbody2D.transform.position = new Vector3(-8.3f,-2.7f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 13:
 			rigidbody2D.transform.position = new Vector3(-7.93f,-0.41f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 14:
 			rigidbody2D.transform.position = new Vector3(-7.46f,2.67f);
-			a.transform.position = new Vector3(-0.12f,-0.2f,-10);
+			cam.transform.position = new Vector3(-0.12f,-0.2f,-10);
 			break;
 		case 15:
 			rigidbody2D.transform.position = new Vector3(-27.75f,0.76f);
-			a.transform.position = new Vector3(-29.5f,0.2f,-10);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 16:
 			rigidbody2D.transform.position = new Vector3(-56.5f,16.8f);
-			a.transform.position = new Vector3(-63,16.2f,-10);
+			cam.transform.position = new Vector3(-63,16.2f,-10);
 			break;
 		case 17:
 			rigidbody2D.transform.position = new Vector3(-30.9f,-16.5f);
-			a.transform.position = new Vector3(-32.3f,-16.7f,-10);
+			cam.transform.position = new Vector3(-32.3f,-16.7f,-10);
 			break;
 		case 18:
 			rigidbody2D.transform.position = new Vector3(-55.8f,0);
-			a.transform.position = new Vector3(-62,0.2f,-10);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 19:
 			rigidbody2D.transform.position = new Vector3(-29.3f,15.4f);
-			a.transform.position = new Vector3(-29.5f,16.4f,-10);
+			cam.transform.position = new Vector3(-29.5f,16.4f,-10);
 			break;
 		case 20:
 			rigidbody2D.transform.position = new Vector3(-56.6f,14.6f);
-			a.transform.position = new Vector3(-63,16.2f,-10);
+			cam.transform.position = new Vector3(-63,16.2f,-10);
 			break;
 		case 21:
 			rigidbody2D.transform.position = new Vector3(-37.3f,16.4f);
-			a.transform.position = new Vector3(-29.5f,16.4f,-10);
+			cam.transform.position = new Vector3(-29.5f,16.4f,-10);
 			break;
 		case 22:
 			rigidbody2D.transform.position = new Vector3(-37.1f,2.1f);
-			a.transform.position = new Vector3(-29.5f,0.2f,-10);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 23:
 			rigidbody2D.transform.position = new Vector3(-56.9f,-2);
-			a.transform.position = new Vector3(-62,0.2f,-10);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 24:
 			rigidbody2D.transform.position = new Vector3(-63,15.6f);
-			a.transform.position = new Vector3(-63,16.2f,-10);
+			cam.transform.position = new Vector3(-63,16.2f,-10);
 			break;
 		case 25:
 			rigidbody2D.transform.position = new Vector3(-95.1f,-0.1f);
-			a.transform.position = new Vector3(-101.4f,0.8f,-10);
+			cam.transform.position = new Vector3(-101.4f,0.8f,-10);
 			break;
 		case 26:
 			rigidbody2D.transform.position = new Vector3(-64.4f,-17.1f);
-			a.transform.position = new Vector3(-63.8f,-17.4f,-10);
+			cam.transform.position = new Vector3(-63.8f,-17.4f,-10);
 			break;
 		case 27:
 			rigidbody2D.transform.position = new Vector3(-32.3f,0.1f);
-			a.transform.position = new Vector3(-29.5f,0.2f,-10);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 28:
 			rigidbody2D.transform.position = new Vector3(-56.3f,-17.8f);
-			a.transform.position = new Vector3(-63.8f,-17.4f,-10);
+			cam.transform.position = new Vector3(-63.8f,-17.4f,-10);
 			break;
 		case 29:
 			rigidbody2D.transform.position = new Vector3(-39.6f,-17.3f);
-			a.transform.position = new Vector3(-32.3f,-16.7f,-10);
+			cam.transform.position = new Vector3(-32.3f,-16.7f,-10);
 			break;
 		case 30:
 			rigidbody2D.transform.position = new Vector3(-59,-0.6f);
-			a.transform.position = new Vector3(-62,0.2f,-10);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 32:
 			rigidbody2D.transform.position = new Vector3(-37.5f,-0.4f);
-			a.transform.position = new Vector3(-29.5f,0.2f,-10);
+			cam.transform.position = new Vector3(-29.5f,0.2f,-10);
 			break;
 		case 33:
 			rigidbody2D.transform.position = new Vector3(-70.2f,-0.4f);
-			a.transform.position = new Vector3(-62,0.2f,-10);
+			cam.transform.position = new Vector3(-62,0.2f,-10);
 			break;
 		case 34:
 			rigidbody2D.transform.position = new Vector3(-128.7f,-1.9f);
-			a.transform.position = new Vector3(-135.8f,0.9f,-10);
+			cam.transform.position = new Vector3(-135.8f,0.9f,-10);
 			break;
 		case 35:
 			rigidbody2D.transform.position = new Vector3(-109.62f,-0.07f);
-			a.transform.position = new Vector3(-101.4f,0.8f,-10);
+			cam.transform.position = new Vector3(-101.4f,0.8f,-10);
 			break;
 		case 36:
 			rigidbody2D.transform.position = new Vector3(-165.5f,0);
-			a.transform.position = new Vector3(-173.7f,0.6f,-10);
+			cam.transform.position = new Vector3(-173.7f,0.6f,-10);
 			break;
 		case 37:
 			rigidbody2D.transform.position = new Vector3(-128.5f,27.2f);
-			a.transform.position = new Vector3(-129.3f,28.9f,-10);
+			cam.transform.position = new Vector3(-129.3f,28.9f,-10);
 			break;
 		case 38:
 			rigidbody2D.transform.position = new Vector3(-135,2.3f);
-			a.transform.position = new Vector3(-135.8f,0.9f,-10);
+			cam.transform.position = new Vector3(-135.8f,0.9f,-10);
 			break;
 		case 39:
 			rigidbody2D.transform.position = new Vector3(-143.8f,-0.4f);
-			a.transform.position = new Vector3(-135.8f,0.9f,-10);
+			cam.transform.position = new Vector3(-135.8f,0.9f,-10);
 			break;
 		}
 	}
