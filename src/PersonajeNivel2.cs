@@ -14,10 +14,10 @@ public class PersonajeNivel2 : Personajes {
 		GUI.TextArea(new Rect(200,10,50,20),"Nivel 2");
 		// The remaining time is timeDead minus the rounded elapsed time. Given the value set in
 		// Start, this counts down from 200 in whole seconds.
-		GUI.TextArea(new Rect(200,30,170,20),"Te quedan : "+((float)timeDead-(float)Mathf.Round(Time.time)) + " Segundos");
+		GUI.TextArea(new Rect(200,30,170,20),"Te quedan : "+(timeDead-Mathf.Round(Time.time)) + " Segundos");
 		// When the countdown reaches zero or below, the lose scene is loaded. Removing this
 		// component afterwards stops OnGUI from requesting the load again on later GUI events.
-		if(timeDead-System.Math.Round((double)Time.time) <= 0){
+		if(timeDead-System.Math.Round(Time.time) <= 0){
 			Application.LoadLevel("perdio_juego");
 			Destroy(this);
 		}
